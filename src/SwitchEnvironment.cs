@@ -42,10 +42,12 @@ public class SwitchEnvironment : GameObjectX
 	{
 		// Passing through hands the environment type to EnvironmentController.
 		EnvironmentController.SetEnvironment (type);
+		Switch ();
 	}
 	
 	private void Switch ()
 	{
-		
+		targetColor = EnvironmentController.Color;
+		switchEnvironment = true;
 	}
 }
