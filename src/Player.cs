@@ -69,7 +69,7 @@ public class Player : GameObjectX
 		float speedMax = Settings.SpeedMax;
 		// Boost doubles the target speed. With a SpeedMax of 100 the craft eases toward 200.
 		if (boost)
-			speedMax *= 2;
+			speedMax *= boostMultiplicator;
 		
 		if (GameController.State == GameState.Running)
 		{
