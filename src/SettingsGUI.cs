@@ -36,7 +36,7 @@ public class SettingsGUI : DefaultGUI
 					// The slider keeps MouseSens between 0 and 1, and Player multiplies its
 					// rotation rate by this value.
 					Settings.MouseSens = GUI.HorizontalSlider (new Rect (0f, 30f, 480, 10), Settings.MouseSens, 0f, 1f, GUIController.Skin.GetStyle ("slider_default"), GUIController.Skin.GetStyle ("thumb_default"));
-					GUI.Label (new Rect (500, 25, 100, 25), Tools.FloatToString (GUIController.Settings.MouseSens).ToString (), GUIController.Skin.GetStyle ("content_default"));
+					GUI.Label (new Rect (500, 25, 100, 25), Tools.FloatToString (GUIController.Settings.MouseSens), GUIController.Skin.GetStyle ("content_default"));
 				GUI.EndGroup ();
 			
 			GUI.EndGroup ();
