@@ -40,12 +40,12 @@ public class Track : GameObjectX
 		// With no stored data, the list is left as it is and only sorted.
 		if (str != string.Empty)
 		{
-			string[] b = str.Split (';');
+			string[] entries = str.Split (';');
 			highscores.Clear ();
 			
-			for (int i=0; i<b.Length; i++)
+			for (int i=0; i<entries.Length; i++)
 			{
-				string[] timeArr = b[i].Split ('_');
+				string[] timeArr = entries[i].Split ('_');
 				
 				TimeData timeData = new TimeData ();
 				// float.Parse uses the current culture, the same as the float.ToString used when
